@@ -1,0 +1,6 @@
+namespace Entidad.Autos
+{
+    public class ParametrosMarcasSitioEntidad
+    {
+    }
+}
