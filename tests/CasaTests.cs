@@ -1,0 +1,19 @@
+using Business.Casa;
+using Entidad.Casa;
+using Xunit;
+
+namespace Tests
+{
+    public class CasaTests
+    {
+        [Fact]
+        public void DsBicGrupo_LlenaLaEntidad_YNullQuedaNull()
+        {
+            var grupos = new BusinessBic().F_DsBic_Grupo<GrupoEntidad>("SELECT IdGrupo, Grupo FROM Grupos ORDER BY IdGrupo");
+
+            Assert.Equal(2, grupos.Count);
+            Assert.Equal("1 Grupo Casa Uno", grupos[0].IdGrupo + " " + grupos[0].Grupo);
+            Assert.Null(grupos[1].Grupo);
+        }
+    }
+}
