@@ -15,7 +15,6 @@ CREATE TABLE Modelos (
 
 CREATE TABLE Versiones (
     IdVersion INT PRIMARY KEY,
-    IdMarca INT,
     IdModelo INT REFERENCES Modelos (IdModelo),
     CveEvtato INT,
     Vehicle_id VARCHAR(20),
@@ -104,12 +103,12 @@ CREATE TABLE Grupos (
     Grupo VARCHAR(100)
 );
 
--- The versions with the names of their model and brand.
+-- The versions with their brand and the names of their model and brand.
 CREATE VIEW VersionesDesc AS
-    SELECT v.*, mo.DescModelo, mo.DescModeloLocal, ma.DescMarca
+    SELECT v.*, mo.IdMarca, mo.DescModelo, mo.DescModeloLocal, ma.DescMarca
     FROM Versiones v
     JOIN Modelos mo ON mo.IdModelo = v.IdModelo
-    JOIN Marcas ma ON ma.IdMarca = v.IdMarca;
+    JOIN Marcas ma ON ma.IdMarca = mo.IdMarca;
 
 DELIMITER //
 
@@ -130,7 +129,8 @@ END //
 -- The versions of a model, without the columns that the Business code adds to them.
 CREATE PROCEDURE SP_GET_VEHICULOS_04(pIdMarca VARCHAR(10), pIdModelo VARCHAR(10))
 BEGIN
-    SELECT * FROM Versiones WHERE IdMarca = pIdMarca AND IdModelo = pIdModelo ORDER BY IdVersion;
+    SELECT v.*, mo.IdMarca FROM Versiones v JOIN Modelos mo ON mo.IdModelo = v.IdModelo
+    WHERE mo.IdMarca = pIdMarca AND v.IdModelo = pIdModelo ORDER BY v.IdVersion;
 END //
 
 CREATE PROCEDURE SP_GET_VEHICULOS_05(pIdMarca VARCHAR(10), pIdModelo VARCHAR(10))
@@ -141,7 +141,7 @@ END //
 CREATE PROCEDURE SP_GET_VEHICULOS_PAISANO(pIdMarca VARCHAR(10), pIdModelo VARCHAR(10))
 BEGIN
     SELECT IdMarca, IdModelo, IdVersion, Precio, CveEvtato, IdEstilo, sts
-    FROM Versiones WHERE IdMarca = pIdMarca AND IdModelo = pIdModelo ORDER BY IdVersion;
+    FROM VersionesDesc WHERE IdMarca = pIdMarca AND IdModelo = pIdModelo ORDER BY IdVersion;
 END //
 
 CREATE PROCEDURE SP_GET_VEHICULOS_10(pCveEvtato VARCHAR(20))

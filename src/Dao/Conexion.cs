@@ -7,7 +7,7 @@ namespace Dao
     public static class Conexion
     {
         // The database; the environment variable PROGRAM_DB replaces the local one that db/setup.sh creates.
-        public static string Cadena = Environment.GetEnvironmentVariable("PROGRAM_DB")
+        private static readonly string Cadena = Environment.GetEnvironmentVariable("PROGRAM_DB")
             ?? "Server=localhost;Database=program;User ID=program;Password=program";
 
         public static DataTable Llenar(CommandType tipo, string texto, params MySqlParameter[] parametros)
