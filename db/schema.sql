@@ -26,6 +26,7 @@ CREATE TABLE Versiones (
     DrivenWheels VARCHAR(2),
     CabType VARCHAR(2),
     IdEstilo INT,
+    ActivoPaisano INT,
     Precio VARCHAR(20),
     sts VARCHAR(2),
     intNumProd VARCHAR(10),
@@ -140,7 +141,7 @@ END //
 
 CREATE PROCEDURE SP_GET_VEHICULOS_PAISANO(pIdMarca VARCHAR(10), pIdModelo VARCHAR(10))
 BEGIN
-    SELECT IdMarca, IdModelo, IdVersion, Precio, CveEvtato, IdEstilo, sts
+    SELECT IdMarca, IdModelo, IdVersion, Precio, CveEvtato, IdEstilo, ActivoPaisano, sts
     FROM VersionesDesc WHERE IdMarca = pIdMarca AND IdModelo = pIdModelo ORDER BY IdVersion;
 END //
 

@@ -62,6 +62,7 @@ namespace Tests
             var versiones = vehiculos.SP_GET_VEHICULOS_PAISANO(Modelo("1", "10"));
 
             Assert.Equal(new[] { "100 1001 389900", "101 1002 459900" }, versiones.Select(v => v.IdVersion + " " + v.CveEvtato + " " + v.Precio));
+            Assert.Equal(new[] { 0, 1 }, versiones.Select(v => v.ActivoPaisano));
         }
 
         [Fact]

@@ -2,11 +2,11 @@
 INSERT INTO Marcas VALUES (1, 'NISSAN', 'Nissan'), (2, 'TOYOTA', 'Toyota');
 INSERT INTO Modelos VALUES (10, 1, 'SENTRA', 'Sentra'), (11, 1, 'FRONTIER', 'NP300 Frontier'), (20, 2, 'HILUX', 'Hilux');
 INSERT INTO Versiones VALUES
-    (100, 10, 1001, 'J100', 'SENTRA SENSE', 'Sentra Sense', '2026', 'SD', '4', 'F', '', 1, '389900', ' A', '1', '380000', '400000'),
-    (101, 10, 1002, 'J101', 'SENTRA AWD', 'Sentra AWD', '2026', 'SD', '4', '4', NULL, 1, '459900', 'A', '2', '450000', '470000'),
-    (110, 11, 1003, 'J110', 'FRONTIER CHASIS', 'Frontier Chasis', '2025', 'PU', '2', '4', 'C', 3, '499900', 'A ', '3', '490000', '510000'),
-    (111, 11, 1004, 'J111', 'FRONTIER LE', 'Frontier LE', '2025', 'PU', '4', 'R', 'L', 3, '529900', 'A', '4', '520000', '540000'),
-    (200, 20, 2001, 'J200', 'HILUX SR', 'Hilux SR', '2026', 'PU', '4', '4', 'C', 3, '599900', 'A', '5', '590000', '610000');
+    (100, 10, 1001, 'J100', 'SENTRA SENSE', 'Sentra Sense', '2026', 'SD', '4', 'F', '', 1, 0, '389900', ' A', '1', '380000', '400000'),
+    (101, 10, 1002, 'J101', 'SENTRA AWD', 'Sentra AWD', '2026', 'SD', '4', '4', NULL, 1, 1, '459900', 'A', '2', '450000', '470000'),
+    (110, 11, 1003, 'J110', 'FRONTIER CHASIS', 'Frontier Chasis', '2025', 'PU', '2', '4', 'C', 3, 1, '499900', 'A ', '3', '490000', '510000'),
+    (111, 11, 1004, 'J111', 'FRONTIER LE', 'Frontier LE', '2025', 'PU', '4', 'R', 'L', 3, 0, '529900', 'A', '4', '520000', '540000'),
+    (200, 20, 2001, 'J200', 'HILUX SR', 'Hilux SR', '2026', 'PU', '4', '4', 'C', 3, 1, '599900', 'A', '5', '590000', '610000');
 INSERT INTO Imagenes VALUES
     (1, 'J100', 1, 'Interiores', 5, 'Tablero', 'i1-100.jpg', 'i1-200.jpg', 'i1-300.jpg', 'i1-400.jpg'),
     (2, 'J100', 2, 'Exteriores', 7, 'Frente', 'e1-100.jpg', 'e1-200.jpg', 'e1-300.jpg', 'e1-400.jpg'),

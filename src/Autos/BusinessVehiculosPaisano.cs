@@ -207,7 +207,7 @@ namespace Business.Autos
                         Precio = dr["Precio"].ToString(),
                         CveEvtato = Convert.ToInt32(dr["CveEvtato"]),
                         IdEstilo = Convert.ToInt32(dr["IdEstilo"]),
-                        ActivoPaisano = Convert.ToInt32(dr["IdEstilo"]),
+                        ActivoPaisano = Convert.ToInt32(dr["ActivoPaisano"]),
                         Sts = dr["sts"].ToString()
                     }).ToList();
                 }
