@@ -1,3 +1,4 @@
+using System.Linq;
 using Business.Casa;
 using Entidad.Casa;
 using Xunit;
@@ -14,6 +15,13 @@ namespace Tests
             Assert.Equal(2, grupos.Count);
             Assert.Equal("1 Grupo Casa Uno", grupos[0].IdGrupo + " " + grupos[0].Grupo);
             Assert.Null(grupos[1].Grupo);
+            var ids = new BusinessBic().F_DsBic_Grupo<GrupoConIdNulable>("SELECT IdGrupo FROM Grupos ORDER BY IdGrupo");
+            Assert.Equal(new int?[] { 1, 2 }, ids.Select(g => g.IdGrupo));
+        }
+
+        public class GrupoConIdNulable
+        {
+            public int? IdGrupo { get; set; }
         }
     }
 }
