@@ -4,7 +4,6 @@ using System.Data;
 using System.Linq;
 using Entidad.Autos;
 using Dao.Autos;
-using Dao.General;
 
 namespace Business.Autos
 {
