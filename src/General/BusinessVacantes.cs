@@ -42,7 +42,7 @@ namespace Business.General
             {
                 var entidad = new List<VacantesDetalleEntidad>();
                 int idVacante;
-                if (!int.TryParse(Convert.ToString(parametros.idvacante), out idVacante))
+                if (!int.TryParse(parametros.idvacante, out idVacante))
                 {
                     return entidad;
                 }
