@@ -16,12 +16,10 @@ namespace Business.Autos
             {
                 var entidad = new List<SalidaVehiculosPaisanoEntidad>();
                 var dt = new DaoVehiculosPaisano().SP_GET_VEHICULOS_03(parametros);
-                DataTable dtTable = null;
+                DataTable dtTable = new DataTable();
                 string sNomImagen = "";
                 string sImgDestin = "";
                 int iContador = 0;
-
-                dtTable = new DataTable();
 
                 if (dt.Rows.Count >= 1)
                 {
